@@ -30,6 +30,7 @@ namespace WindowsFormsApplication1
         private int graphType;
 
         private bool SaveChangesNeeded;
+        private bool closing;
         #endregion
 
         #region Constructors
@@ -190,8 +191,8 @@ namespace WindowsFormsApplication1
         private void button1_Click(object sender, EventArgs e)
         {
             // Import is blocked once the unregistered limit of fifteen sessions is reached.
-            registrationProtect();//check to see if they onlyare registering 15 sessions
             ImportData();
+            registrationProtect();//check to see if they onlyare registering 15 sessions
         }
 
         private void textBox1_TextChanged_1(object sender, EventArgs e)
@@ -482,11 +483,13 @@ namespace WindowsFormsApplication1
         private void deleteToolStripMenuItem_Click(object sender, EventArgs e)
         {
             DeleteData();
+            registrationProtect();
         }
 
         private void importToolStripMenuItem_Click(object sender, EventArgs e)
         {
             ImportData();
+            registrationProtect();
         }
 
         private void quitToolStripMenuItem_Click(object sender, EventArgs e)
@@ -1118,11 +1121,9 @@ namespace WindowsFormsApplication1
 
                 listBox1.Items.Add(Data);
 
-                // Assigning the same index does not fire SelectedIndexChanged. Switching to 0 and
-                // back forces a re-sort, so the new row takes its sorted place.
-                int x = SortData.SelectedIndex;
-                SortData.SelectedIndex = 0;
-                SortData.SelectedIndex = x;
+                // Assigning the same index does not fire SelectedIndexChanged, so the handler is
+                // called directly to re-sort, and the new row takes its sorted place.
+                SortData_SelectedIndexChanged(SortData, EventArgs.Empty);
 
                 CalculateCummulative();
             }
@@ -1134,6 +1135,10 @@ namespace WindowsFormsApplication1
 
         private void handleCloseEvent()
         {
+            // Application.Exit raises Closing again, which must not ask a second time.
+            if (closing)
+                return;
+            closing = true;
             if (SaveChangesNeeded)//they have not saved yet
             {
                 // The application exits whichever answer is given. Only a yes answer saves first.
@@ -1282,7 +1287,7 @@ namespace WindowsFormsApplication1
                         id *= Char_temp;
                     }
                 }
-                Random Random_Convert_Product_Key = new Random(Convert.ToInt32(id));
+                Random Random_Convert_Product_Key = new Random(unchecked((int)id));
                 id = Convert.ToUInt32(Random_Convert_Product_Key.Next());
                 id %= MAGIC_NUMBER;
                 Registry.SetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\POKER TRACKER", "PRODUCT-ID", id);

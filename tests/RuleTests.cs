@@ -1,0 +1,56 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+/// <summary>
+/// The rules that the jobs rest on: input checks, the unregistered limit and sorting new rows in
+/// </summary>
+public class RuleTests : FormTest
+{
+    [Theory]
+    [InlineData("ten", "60", "30")]
+    [InlineData("10", "", "30")]
+    [InlineData("10", "60", "3.5")]
+    public void ANonNumericFieldShowsTheInputErrorAndAddsNoRow(string profit, string minutes, string hands)
+    {
+        Start();
+        Import(DateTime.Today, profit, minutes, hands);
+        Assert.True(Get<Label>("ImputErrorWarning").Visible);
+        Assert.Empty(Rows);
+    }
+
+    [Fact]
+    public void UnregisteredCopyHoldsAtMostFifteenSessions()
+    {
+        Start(Enumerable.Range(1, 14).Select(d => Row("1/" + d + "/2026", d, 60, 30)).ToArray());
+        Import(DateTime.Today, "10", "60", "30");
+        Assert.Equal(15, Rows.Length);
+        Assert.False(Get<Button>("button1").Enabled);
+        Assert.False(Get<ToolStripMenuItem>("importToolStripMenuItem").Enabled);
+        Select(0);
+        Click("deleteToolStripMenuItem");
+        Assert.True(Get<ToolStripMenuItem>("importToolStripMenuItem").Enabled);
+        Click("importToolStripMenuItem");
+        Assert.Equal(15, Rows.Length);
+        Assert.False(Get<Button>("button1").Enabled);
+    }
+
+    [Fact]
+    public void UnregisteredCopyReadsTheLastFifteenRowsOfTheFile()
+    {
+        Start(Enumerable.Range(1, 17).Select(d => Row("1/" + d + "/2026", d, 60, 30)).ToArray());
+        Assert.Equal(15, Rows.Length);
+        Assert.StartsWith("1/3/2026\t", Rows[0]);
+    }
+
+    [Fact]
+    public void ImportSortsTheNewRowInAtTheDefaultOrder()
+    {
+        Start();
+        Import(new DateTime(2026, 3, 5), "10", "60", "30");
+        Import(new DateTime(2026, 1, 2), "20", "60", "30");
+        Import(new DateTime(2026, 2, 2), "30", "60", "30");
+        Assert.Equal(new[] { "1/2/2026", "2/2/2026", "3/5/2026" }, Rows.Select(r => r.Split('\t')[0]));
+    }
+}
