@@ -1,6 +1,8 @@
 using System;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
+using Microsoft.Win32;
 using Xunit;
 
 /// <summary>
@@ -52,5 +54,14 @@ public class RuleTests : FormTest
         Import(new DateTime(2026, 1, 2), "20", "60", "30");
         Import(new DateTime(2026, 2, 2), "30", "60", "30");
         Assert.Equal(new[] { "1/2/2026", "2/2/2026", "3/5/2026" }, Rows.Select(r => r.Split('\t')[0]));
+    }
+
+    [Fact]
+    public void ExportShowsThePathErrorWhenTheProgramCannotStart()
+    {
+        Registry.SetValue(Key, "ExcelPath", Path.Combine(Dir, "data.ptd"));
+        Start();
+        Click("exportToExcelToolStripMenuItem");
+        Assert.True(Get<Label>("ExcelError").Visible);
     }
 }
