@@ -54,7 +54,7 @@ public abstract class FormTest : IDisposable
 
     protected void Click(string name)
     {
-        object item = typeof(Form1).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Form);
+        object item = Get<object>(name);
         if (item is Button)
             ((Button)item).PerformClick();
         else
