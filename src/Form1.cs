@@ -418,6 +418,8 @@ namespace WindowsFormsApplication1
             }
             undoToolStripMenuItem.Enabled = false;
             registrationProtect();
+            CalculateCummulative();
+            DrawGraphType();
         }
 
         private void editToolStripMenuItem1_Click(object sender, EventArgs e)
@@ -577,8 +579,9 @@ namespace WindowsFormsApplication1
 
 
             }
-            // The totals and graph are recalculated even after a cancel. That is harmless, because
-            // the list is unchanged then.
+            // The import limit, totals and graph are checked again even after a cancel. That is
+            // harmless, because the list is unchanged then.
+            registrationProtect();
             CalculateCummulative();
             DrawGraphType();
             this.Text = FileData.Name + " - Poker Tracker";
@@ -616,6 +619,7 @@ namespace WindowsFormsApplication1
             writer.Close();
 
 
+            registrationProtect();
             CalculateCummulative();
             DrawGraphType();
             this.Text = FileData.Name + " - Poker Tracker";
@@ -1060,6 +1064,8 @@ namespace WindowsFormsApplication1
             // Undo and the unsaved flag are set even when nothing was selected.
             undoToolStripMenuItem.Enabled = true;
             SaveChangesNeeded = true;
+            CalculateCummulative();
+            DrawGraphType();
         }
         /// <summary>
         /// This function takes the input strings from the user interface

@@ -97,8 +97,10 @@ public class JobTests : FormTest
         Select(0, 2);
         Click("button_delete");
         Assert.Equal(new[] { Sessions[1], Sessions[3] }, Rows);
+        Assert.Equal("$170.00", Text("TotalDollars"));
         Click("undoToolStripMenuItem");
         Assert.Equal(4, Rows.Length);
+        Assert.Equal("$230.00", Text("TotalDollars"));
         Select(0);
         Click("deleteToolStripMenuItem");
         Assert.Equal(3, Rows.Length);

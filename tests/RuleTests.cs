@@ -36,6 +36,15 @@ public class RuleTests : FormTest
         Click("importToolStripMenuItem");
         Assert.Equal(15, Rows.Length);
         Assert.False(Get<Button>("button1").Enabled);
+
+        // New writes the fifteen unsaved rows to data.ptd, and its empty list takes sessions again.
+        Answer(ChooseFile(Path.Combine(Dir, "new.ptd")));
+        Click("newDataFileToolStripMenuItem");
+        Assert.True(Get<Button>("button1").Enabled);
+        Answer(ChooseFile(Path.Combine(Dir, "data.ptd")));
+        Click("openDToolStripMenuItem");
+        Import(DateTime.Today, "10", "60", "30");
+        Assert.Equal(15, Rows.Length);
     }
 
     [Fact]
