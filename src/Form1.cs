@@ -508,10 +508,8 @@ namespace WindowsFormsApplication1
 
         private void saveChangesToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            // The flag and title are reset even if WriteDatafile fails, because WriteDatafile
-            // swallows its own errors.
-            WriteDatafile();
-            SaveChangesNeeded = false;
+            // The flag stays set when the file could not be written.
+            SaveChangesNeeded = !WriteDatafile();
             this.Text = FileData.Name + " - Poker Tracker";
         }
 
@@ -561,8 +559,9 @@ namespace WindowsFormsApplication1
                 {
                     SaveChanges adf = new SaveChanges(true);
                     adf.ShowDialog();
-                    if (adf.savechanges)
-                        WriteDatafile();
+                    // A failed save keeps the current rows instead of replacing them.
+                    if (adf.savechanges && !WriteDatafile())
+                        return;
                     SaveChangesNeeded = false;
                 }
 
@@ -598,15 +597,20 @@ namespace WindowsFormsApplication1
             // write the changes
             if (SaveChangesNeeded)
             {
-                // Pending changes are written to the current file before it is replaced.
-                WriteDatafile();
+                // Pending changes are written to the current file before it is replaced. A failed
+                // save keeps the current rows.
+                if (!WriteDatafile())
+                    return;
                 SaveChangesNeeded = false;
             }
 
-            // clear out all tables
-            listBox1.Items.Clear();
             // make a new datafile
             setNewFolder();
+            // A cancelled dialog keeps the current file and its rows.
+            if (saveFileDialog1.FileName == "")
+                return;
+            // clear out all tables
+            listBox1.Items.Clear();
 
             // The list was cleared just before, so this writes an empty file at the chosen path.
             TextWriter writer = new StreamWriter(FileData.FullName);
@@ -918,7 +922,8 @@ namespace WindowsFormsApplication1
             saveFileDialog1.Filter = "PTD files (*.ptd)|*.ptd";
             saveFileDialog1.ShowDialog();
 
-            // A cancelled dialog leaves FileData unchanged, so callers write to the previous path.
+            // A cancelled dialog leaves FileData unchanged, so WriteDatafile writes to the previous
+            // path and New Data File stops.
             if (saveFileDialog1.FileName != "")
             {
                 SettingsFile.DataFilePath = saveFileDialog1.FileName;
@@ -961,15 +966,19 @@ namespace WindowsFormsApplication1
                 totalHours += Convert.ToInt16(TimePlayed) / 60.0f;
             }
 
-            Cum_Dol_per_Hand_loc /= dataCount;
-            Cum_Dol_per_Hour_loc /= dataCount;
-            Cum_Hands_Per_Hour_loc /= dataCount;
+            // An empty list leaves the rates at zero instead of 0 / 0.
+            if (dataCount > 0)
+            {
+                Cum_Dol_per_Hand_loc /= dataCount;
+                Cum_Dol_per_Hour_loc /= dataCount;
+                Cum_Hands_Per_Hour_loc /= dataCount;
 
-            // These are rates over the pooled totals. For example, $100 over 3 hours and 90 hands
-            // gives $33.33 per hour, $1.11 per hand and 30.00 hands per hour.
-            Cum_Dol_per_Hand_loc += (totalDollars / totalHands);
-            Cum_Dol_per_Hour_loc += (totalDollars / totalHours);
-            Cum_Hands_Per_Hour_loc += (totalHands / totalHours);
+                // These are rates over the pooled totals. For example, $100 over 3 hours and 90 hands
+                // gives $33.33 per hour, $1.11 per hand and 30.00 hands per hour.
+                Cum_Dol_per_Hand_loc += (totalDollars / totalHands);
+                Cum_Dol_per_Hour_loc += (totalDollars / totalHours);
+                Cum_Hands_Per_Hour_loc += (totalHands / totalHours);
+            }
 
             Cum_Hands_Per_Hour.Text = Cum_Hands_Per_Hour_loc.ToString("0.00");
             Cum_Dol_per_Hour.Text = Cum_Dol_per_Hour_loc.ToString("$0.00");
@@ -1008,8 +1017,9 @@ namespace WindowsFormsApplication1
 
         /// <summary>
         /// This function will write the data from the listbox to a datafile
+        /// and returns false, after telling the user, when the file could not be written
         /// </summary>
-        private void WriteDatafile()
+        private bool WriteDatafile()
         {
             try
             {
@@ -1036,9 +1046,12 @@ namespace WindowsFormsApplication1
                     writer.Close();
                 }
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show("The data file could not be saved.\n" + ex.Message, "Poker Tracker");
+                return false;
             }
+            return true;
         }
 
         /// <summary>
@@ -1483,7 +1496,6 @@ namespace WindowsFormsApplication1
         /// </summary>
         private void DrawBarGraph()
         {
-            Bar myBar = new Bar();
             //Create Labels and Titles
             myPane.Title.Text = "";
             myPane.XAxis.Title.Text = "SESSIONS";
@@ -1498,7 +1510,7 @@ namespace WindowsFormsApplication1
 
             BarItem myCurve = myPane.AddBar("Money per Session", list, Color.White);
             myCurve.Label.IsVisible = false;
-            myBar.Border.Color = Color.Red;
+            myCurve.Bar.Border.Color = Color.Red;
 
             //Restore graph to initial magnification
             Graph1.RestoreScale(myPane);
@@ -1821,7 +1833,8 @@ namespace WindowsFormsApplication1
                 {
                     GF.Parse_String(listBox1.Items[j].ToString());
                     //-------------------------------- $/Hr
-                    if (Math.Round(60.0f * Convert.ToInt16(GF.m_Profit) / Convert.ToInt16(GF.m_TimePlayed), 3) == Math.Round(Temp[i], 3))
+                    // Equals, unlike ==, also matches the NaN key of a row with 0 / 0.
+                    if (Math.Round(60.0f * Convert.ToInt16(GF.m_Profit) / Convert.ToInt16(GF.m_TimePlayed), 3).Equals(Math.Round(Temp[i], 3)))
                     {
                         TempData[i] = listBox1.Items[j].ToString();
                         listBox1.Items.RemoveAt(j);
@@ -1853,7 +1866,8 @@ namespace WindowsFormsApplication1
                 {
                     GF.Parse_String(listBox1.Items[j].ToString());
                     //-------------------------------- $/Hand
-                    if (Math.Round(60.0f * Convert.ToInt16(GF.m_Profit) / Convert.ToInt16(GF.m_HandsPlayed), 3) == Math.Round(Temp[i], 3))
+                    // Equals, unlike ==, also matches the NaN key of a row with 0 / 0.
+                    if (Math.Round(60.0f * Convert.ToInt16(GF.m_Profit) / Convert.ToInt16(GF.m_HandsPlayed), 3).Equals(Math.Round(Temp[i], 3)))
                     {
                         TempData[i] = listBox1.Items[j].ToString();
                         listBox1.Items.RemoveAt(j);
@@ -1884,7 +1898,8 @@ namespace WindowsFormsApplication1
                 {
                     GF.Parse_String(listBox1.Items[j].ToString());
                     //-------------------------------- Hnd/Hr
-                    if (Math.Round(60.0f * Convert.ToInt16(GF.m_HandsPlayed) / Convert.ToInt16(GF.m_TimePlayed), 3) == Math.Round(Temp[i], 3))
+                    // Equals, unlike ==, also matches the NaN key of a row with 0 / 0.
+                    if (Math.Round(60.0f * Convert.ToInt16(GF.m_HandsPlayed) / Convert.ToInt16(GF.m_TimePlayed), 3).Equals(Math.Round(Temp[i], 3)))
                     {
                         TempData[i] = listBox1.Items[j].ToString();
                         listBox1.Items.RemoveAt(j);

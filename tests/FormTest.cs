@@ -94,7 +94,7 @@ public abstract class FormTest : IDisposable
         Timer timer = new Timer { Interval = 100 };
         timer.Tick += delegate
         {
-            Form dialog = Application.OpenForms.Cast<Form>().LastOrDefault(f => f != Form && f.Visible && !Dialogs.Contains(f));
+            Form dialog = Application.OpenForms.Cast<Form>().LastOrDefault(f => f != Form && f.Visible && !Dialogs.Skip(first).Contains(f));
             if (dialog == null)
                 return;
             Dialogs.Add(dialog);

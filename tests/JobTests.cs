@@ -223,6 +223,16 @@ public class JobTests : FormTest
         Assert.Equal(Rows, File.ReadAllLines("data.ptd"));
         Assert.Equal("data.ptd - Poker Tracker", Form.Text);
 
+        // A file that cannot be written is reported, and the rows stay unsaved.
+        Import(new DateTime(2026, 3, 2), "10", "30", "40");
+        using (File.Open("data.ptd", FileMode.Open, FileAccess.Read, FileShare.None))
+        {
+            Answer(Press("OK"));
+            Click("saveChangesToolStripMenuItem");
+        }
+        Assert.Single(Dialogs);
+        Assert.True(Get<bool>("SaveChangesNeeded"));
+
         string copy = Path.Combine(Dir, "copy.ptd");
         Answer(ChooseFile(copy));
         Click("saveAsToolStripMenuItem");
@@ -244,6 +254,12 @@ public class JobTests : FormTest
         Assert.Equal(2, File.ReadAllLines("data.ptd").Length);
         Assert.Equal(Sessions.Skip(1), Rows);
         Assert.Equal("other.ptd - Poker Tracker", Form.Text);
+
+        // Cancelling the file dialog keeps the list and the open file.
+        Answer(Press("Cancel"));
+        Click("newDataFileToolStripMenuItem");
+        Assert.Equal(Sessions.Skip(1), Rows);
+        Assert.Equal(Sessions.Skip(1), File.ReadAllLines(other));
 
         string fresh = Path.Combine(Dir, "new.ptd");
         Answer(ChooseFile(fresh));

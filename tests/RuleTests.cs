@@ -66,6 +66,19 @@ public class RuleTests : FormTest
     }
 
     [Fact]
+    public void RateSortsPlaceASessionWithNoMinutesOrHands()
+    {
+        string empty = Row("3/1/2026", 0, 0, 0);
+        Start(Row("3/2/2026", 50, 60, 30), empty);
+        // 0 / 0 gives NaN, which sorts first.
+        foreach (int rateSort in new[] { 8, 10, 12 })
+        {
+            Get<ComboBox>("SortData").SelectedIndex = rateSort;
+            Assert.Equal(empty, Rows[0]);
+        }
+    }
+
+    [Fact]
     public void ExportShowsThePathErrorWhenTheProgramCannotStart()
     {
         Registry.SetValue(Key, "ExcelPath", Path.Combine(Dir, "data.ptd"));
