@@ -613,14 +613,22 @@ namespace WindowsFormsApplication1
             listBox1.Items.Clear();
 
             // The list was cleared just before, so this writes an empty file at the chosen path.
-            TextWriter writer = new StreamWriter(FileData.FullName);
-            int count = listBox1.Items.Count;
-            for (int i = 0; i < count; ++i)
+            // A file that cannot be written is reported, and the empty list stays open.
+            try
             {
-                writer.WriteLine(listBox1.Items[i].ToString());
+                TextWriter writer = new StreamWriter(FileData.FullName);
+                int count = listBox1.Items.Count;
+                for (int i = 0; i < count; ++i)
+                {
+                    writer.WriteLine(listBox1.Items[i].ToString());
+                }
+                // write a blank datafile.
+                writer.Close();
             }
-            // write a blank datafile.
-            writer.Close();
+            catch (Exception ex)
+            {
+                MessageBox.Show("The data file could not be saved.\n" + ex.Message, "Poker Tracker");
+            }
 
 
             registrationProtect();
@@ -643,13 +651,22 @@ namespace WindowsFormsApplication1
                 FileData = new FileInfo(saveFileDialog1.FileName);
                 Microsoft.Win32.Registry.SetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\POKER TRACKER", "DataPath", SettingsFile.DataFilePath);
 
-                TextWriter writer = new StreamWriter(FileData.FullName);
-                int count = listBox1.Items.Count;
-                for (int i = 0; i < count; ++i)
+                // A file that cannot be written is reported, and the rows stay unsaved.
+                try
                 {
-                    writer.WriteLine(listBox1.Items[i].ToString());
+                    TextWriter writer = new StreamWriter(FileData.FullName);
+                    int count = listBox1.Items.Count;
+                    for (int i = 0; i < count; ++i)
+                    {
+                        writer.WriteLine(listBox1.Items[i].ToString());
+                    }
+                    writer.Close();
                 }
-                writer.Close();
+                catch (Exception ex)
+                {
+                    MessageBox.Show("The data file could not be saved.\n" + ex.Message, "Poker Tracker");
+                    return;
+                }
 
                 SaveChangesNeeded = false;
                 this.Text = FileData.Name + " - Poker Tracker";

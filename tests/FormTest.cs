@@ -125,6 +125,15 @@ public abstract class FormTest : IDisposable
         };
     }
 
+    /// <summary>
+    /// Chooses an existing file after the step returns, so that the next step answers whether to
+    /// replace it.
+    /// </summary>
+    protected static Action<Form> ChooseExistingFile(string path)
+    {
+        return dialog => dialog.BeginInvoke((Action)(() => ChooseFile(path)(dialog)));
+    }
+
     public void Dispose()
     {
         Form.Dispose();

@@ -232,6 +232,13 @@ public class JobTests : FormTest
         }
         Assert.Single(Dialogs);
         Assert.True(Get<bool>("SaveChangesNeeded"));
+        using (File.Open("data.ptd", FileMode.Open, FileAccess.Read, FileShare.None))
+        {
+            Answer(ChooseExistingFile(Path.Combine(Dir, "data.ptd")), Press("OK"), Press("OK"));
+            Click("saveAsToolStripMenuItem");
+        }
+        Assert.Equal(4, Dialogs.Count);
+        Assert.True(Get<bool>("SaveChangesNeeded"));
 
         string copy = Path.Combine(Dir, "copy.ptd");
         Answer(ChooseFile(copy));
@@ -260,6 +267,15 @@ public class JobTests : FormTest
         Click("newDataFileToolStripMenuItem");
         Assert.Equal(Sessions.Skip(1), Rows);
         Assert.Equal(Sessions.Skip(1), File.ReadAllLines(other));
+
+        // A new file that cannot be written is reported.
+        using (File.Open(other, FileMode.Open, FileAccess.Read, FileShare.None))
+        {
+            Answer(ChooseExistingFile(other), Press("OK"), Press("OK"));
+            Click("newDataFileToolStripMenuItem");
+        }
+        Assert.Equal(6, Dialogs.Count);
+        Assert.Empty(Rows);
 
         string fresh = Path.Combine(Dir, "new.ptd");
         Answer(ChooseFile(fresh));
