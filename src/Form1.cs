@@ -261,7 +261,7 @@ namespace WindowsFormsApplication1
             }
 
             // comboBox1 holds the stakes entries, so it is matched against m_TableStakes.
-            string selectedtablestyle = comboBox1.Items[comboBox1.SelectedIndex].ToString();
+            string selectedtablestakes = comboBox1.Items[comboBox1.SelectedIndex].ToString();
             
             // Setting -1 clears the whole selection. Each matching row is then added, so only the
             // matching rows stay selected.
@@ -269,7 +269,7 @@ namespace WindowsFormsApplication1
             for (int i = 0; i < listBox1.Items.Count; i++)
             {
                 GF.Parse_String(listBox1.Items[i].ToString());
-                if (GF.m_TableStakes == selectedtablestyle)
+                if (GF.m_TableStakes == selectedtablestakes)
                     listBox1.SelectedIndex = i;
             }
         }
@@ -557,10 +557,10 @@ namespace WindowsFormsApplication1
                 // file's contents.
                 if (SaveChangesNeeded)
                 {
-                    SaveChanges adf = new SaveChanges(true);
-                    adf.ShowDialog();
+                    SaveChanges svc = new SaveChanges(true);
+                    svc.ShowDialog();
                     // A failed save keeps the current rows instead of replacing them.
-                    if (adf.savechanges && !WriteDatafile())
+                    if (svc.savechanges && !WriteDatafile())
                         return;
                     SaveChangesNeeded = false;
                 }
@@ -695,8 +695,8 @@ namespace WindowsFormsApplication1
 
         private void checkForUpdatesToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            AboutBox3 adfa = new AboutBox3();
-            adfa.ShowDialog();
+            AboutBox3 updates = new AboutBox3();
+            updates.ShowDialog();
             
         }
 
@@ -1078,17 +1078,17 @@ namespace WindowsFormsApplication1
         /// </summary>
         private void DeleteData()
         {
-            ListBox.SelectedIndexCollection LBStuff;
-            LBStuff = listBox1.SelectedIndices;
+            ListBox.SelectedIndexCollection selectedIndices;
+            selectedIndices = listBox1.SelectedIndices;
 
             if (listBox1.SelectedIndices.Count > 0)
             {
                 // Indices are removed from the highest down, so earlier removals do not shift the
                 // indices still to be processed.
-                for (int i = LBStuff.Count - 1; i >= 0; i--)
+                for (int i = selectedIndices.Count - 1; i >= 0; i--)
                 {
-                    UndoString.Add(listBox1.Items[LBStuff[i]].ToString());
-                    listBox1.Items.RemoveAt(LBStuff[i]);
+                    UndoString.Add(listBox1.Items[selectedIndices[i]].ToString());
+                    listBox1.Items.RemoveAt(selectedIndices[i]);
                 }
             }
             // Undo and the unsaved flag are set even when nothing was selected.
@@ -1659,14 +1659,14 @@ namespace WindowsFormsApplication1
         {
             DP = new DataPoints(listBox1.SelectedItems.Count);
 
-            ListBox.SelectedIndexCollection LBSTUFF;
-            LBSTUFF = listBox1.SelectedIndices;
+            ListBox.SelectedIndexCollection selectedIndices;
+            selectedIndices = listBox1.SelectedIndices;
 
             // SelectedIndices follows list order, so the selected rows are renumbered 1, 2, 3 and
             // so on, without gaps.
-            for (int i = 0; i < LBSTUFF.Count; i++)
+            for (int i = 0; i < selectedIndices.Count; i++)
             {
-                string Tempdata = listBox1.Items[LBSTUFF[i]].ToString();
+                string Tempdata = listBox1.Items[selectedIndices[i]].ToString();
                 GF.Parse_String(Tempdata);
                 DP.m_X[i] = i + 1;
                 DP.m_Y[i] = Convert.ToDouble(GF.m_Profit);
@@ -1684,12 +1684,12 @@ namespace WindowsFormsApplication1
         {
             DP = new DataPoints(listBox1.SelectedIndices.Count);
 
-            ListBox.SelectedIndexCollection LBSTUFF;
-            LBSTUFF = listBox1.SelectedIndices;
+            ListBox.SelectedIndexCollection selectedIndices;
+            selectedIndices = listBox1.SelectedIndices;
 
-            for (int i = 0; i < LBSTUFF.Count; i++)
+            for (int i = 0; i < selectedIndices.Count; i++)
             {
-                string Tempdata = listBox1.Items[LBSTUFF[i]].ToString();
+                string Tempdata = listBox1.Items[selectedIndices[i]].ToString();
                 GF.Parse_String(Tempdata);
                 DP.m_X[i] = i + 1;
                 if (i != 0)
