@@ -140,7 +140,6 @@ namespace WindowsFormsApplication1
                 else
                     editToolStripMenuItem1.Enabled = false;
 
-                string Profit, TimePlayed, HandsPlayed ;
                 float SDollersPerHand = 0;
                 float SDollersPerHour = 0;
                 float SHandsPerHour = 0;
@@ -156,13 +155,9 @@ namespace WindowsFormsApplication1
                     Global_Functions GFs = new Global_Functions();
                     GFs.Parse_String(s);
 
-                    Profit = GFs.m_Profit;
-                    TimePlayed = GFs.m_TimePlayed;
-                    HandsPlayed = GFs.m_HandsPlayed;
-
-                    totalDollars += (float)Convert.ToDouble(Profit);
-                        totalHands += (float)Convert.ToDouble(HandsPlayed);
-                        totalHours += (float)Convert.ToDouble(TimePlayed);
+                    totalDollars += (float)Convert.ToDouble(GFs.m_Profit);
+                    totalHands += (float)Convert.ToDouble(GFs.m_HandsPlayed);
+                    totalHours += (float)Convert.ToDouble(GFs.m_TimePlayed);
                 }
 
                     // Minutes are summed across the selection, so multiplying by 60 turns the
@@ -958,7 +953,6 @@ namespace WindowsFormsApplication1
         {
             // Totals are built from every row, not just the selection.
             int dataCount = listBox1.Items.Count;
-            string data;
             Global_Functions GFx = new Global_Functions();
             float Cum_Dol_per_Hand_loc = 0;
             float Cum_Dol_per_Hour_loc = 0;
@@ -967,20 +961,15 @@ namespace WindowsFormsApplication1
             float totalDollars = 0;
             float totalHours = 0;
             float totalHands = 0;
-            string Profit, TimePlayed, HandsPlayed;
             for (int i = 0; i < dataCount; i++)
             {
-                // parse the data and store it in the tempdata structure
-                data = listBox1.Items[i].ToString();
-                GFx.Parse_String(data);
-                Profit = GFx.m_Profit;
-                TimePlayed = GFx.m_TimePlayed;
-                HandsPlayed = GFx.m_HandsPlayed;
+                // parse the row into GFx's fields
+                GFx.Parse_String(listBox1.Items[i].ToString());
 
-                totalHands += Convert.ToInt16(HandsPlayed);
-                totalDollars += Convert.ToInt16(Profit);
+                totalHands += Convert.ToInt16(GFx.m_HandsPlayed);
+                totalDollars += Convert.ToInt16(GFx.m_Profit);
                 // Minutes are converted to hours per row. For example, 90 minutes adds 1.5 hours.
-                totalHours += Convert.ToInt16(TimePlayed) / 60.0f;
+                totalHours += Convert.ToInt16(GFx.m_TimePlayed) / 60.0f;
             }
 
             // An empty list leaves the rates at zero instead of 0 / 0.
@@ -1011,7 +1000,7 @@ namespace WindowsFormsApplication1
         {
             if (File.Exists(FileData.FullName))
             {
-                TextReader reader = new StreamReader(FileData.FullName); ;
+                TextReader reader = new StreamReader(FileData.FullName);
                 string input;
 
                 while ((input = reader.ReadLine()) != null)
@@ -1078,8 +1067,7 @@ namespace WindowsFormsApplication1
         /// </summary>
         private void DeleteData()
         {
-            ListBox.SelectedIndexCollection selectedIndices;
-            selectedIndices = listBox1.SelectedIndices;
+            ListBox.SelectedIndexCollection selectedIndices = listBox1.SelectedIndices;
 
             if (listBox1.SelectedIndices.Count > 0)
             {
@@ -1481,8 +1469,6 @@ namespace WindowsFormsApplication1
         private void DrawGraph()
         {
 
-            LineItem myCurve = new LineItem("");
-
             //Initial text for the variables
             myPane.Title.Text = "";
             myPane.XAxis.Title.Text = "SESSIONS";
@@ -1499,7 +1485,7 @@ namespace WindowsFormsApplication1
                 list.Add(DP.m_X[i], DP.m_Y[i]);
             }
 
-            myCurve = myPane.AddCurve("Money over time", list, Color.SteelBlue, SymbolType.Circle);
+            LineItem myCurve = myPane.AddCurve("Money over time", list, Color.SteelBlue, SymbolType.Circle);
             myCurve.Label.IsVisible = false;
 
             myCurve.Line.Fill = new Fill(Color.YellowGreen, Color.Red, 45f);
@@ -1609,12 +1595,10 @@ namespace WindowsFormsApplication1
         private void GetALLXYValues()
         {
             DP = new DataPoints(listBox1.Items.Count);
-            string Tempdata;
             int i = 0;
             foreach (string s in listBox1.Items)
             {
-                Tempdata = s;
-                GF.Parse_String(Tempdata);
+                GF.Parse_String(s);
                 // Sessions are numbered from 1 in list order, so the x values follow the current
                 // sort.
                 DP.m_X[i] = i + 1;
@@ -1622,7 +1606,7 @@ namespace WindowsFormsApplication1
                 // Per-row rates are scaled by 60 because the time is in minutes. For example, 60
                 // hands in 120 minutes gives 30 hands per hour.
                 DP.m_HPH[i] = 60f * Convert.ToInt16(GF.m_HandsPlayed) / Convert.ToInt16(GF.m_TimePlayed);
-                DP.m_DPHand[i] = ((float)Convert.ToInt16(GF.m_Profit) / (float)Convert.ToInt16(GF.m_HandsPlayed));
+                DP.m_DPHand[i] = (float)Convert.ToInt16(GF.m_Profit) / Convert.ToInt16(GF.m_HandsPlayed);
                 DP.m_DPHour[i] = 60f * Convert.ToInt16(GF.m_Profit) / Convert.ToInt16(GF.m_TimePlayed);
                 i++;
             }
@@ -1635,12 +1619,10 @@ namespace WindowsFormsApplication1
         private void GetCumulativeALLXYValues()
         {
             DP = new DataPoints(listBox1.Items.Count);
-            string Tempdata;
             int i = 0;
             foreach (string s in listBox1.Items)
             {
-                Tempdata = s;
-                GF.Parse_String(Tempdata);
+                GF.Parse_String(s);
                 DP.m_X[i] = i + 1;
                 // Each y is the running total. For example, profits 50, -20 and 30 plot as 50, 30
                 // and 60.
@@ -1659,19 +1641,17 @@ namespace WindowsFormsApplication1
         {
             DP = new DataPoints(listBox1.SelectedItems.Count);
 
-            ListBox.SelectedIndexCollection selectedIndices;
-            selectedIndices = listBox1.SelectedIndices;
+            ListBox.SelectedIndexCollection selectedIndices = listBox1.SelectedIndices;
 
             // SelectedIndices follows list order, so the selected rows are renumbered 1, 2, 3 and
             // so on, without gaps.
             for (int i = 0; i < selectedIndices.Count; i++)
             {
-                string Tempdata = listBox1.Items[selectedIndices[i]].ToString();
-                GF.Parse_String(Tempdata);
+                GF.Parse_String(listBox1.Items[selectedIndices[i]].ToString());
                 DP.m_X[i] = i + 1;
                 DP.m_Y[i] = Convert.ToDouble(GF.m_Profit);
                 DP.m_HPH[i] = 60f * Convert.ToInt16(GF.m_HandsPlayed) / Convert.ToInt16(GF.m_TimePlayed);
-                DP.m_DPHand[i] = ((float)Convert.ToInt16(GF.m_Profit) / (float)Convert.ToInt16(GF.m_HandsPlayed));
+                DP.m_DPHand[i] = (float)Convert.ToInt16(GF.m_Profit) / Convert.ToInt16(GF.m_HandsPlayed);
                 DP.m_DPHour[i] = 60f * Convert.ToInt16(GF.m_Profit) / Convert.ToInt16(GF.m_TimePlayed);
             }
         }
@@ -1684,13 +1664,11 @@ namespace WindowsFormsApplication1
         {
             DP = new DataPoints(listBox1.SelectedIndices.Count);
 
-            ListBox.SelectedIndexCollection selectedIndices;
-            selectedIndices = listBox1.SelectedIndices;
+            ListBox.SelectedIndexCollection selectedIndices = listBox1.SelectedIndices;
 
             for (int i = 0; i < selectedIndices.Count; i++)
             {
-                string Tempdata = listBox1.Items[selectedIndices[i]].ToString();
-                GF.Parse_String(Tempdata);
+                GF.Parse_String(listBox1.Items[selectedIndices[i]].ToString());
                 DP.m_X[i] = i + 1;
                 if (i != 0)
                     DP.m_Y[i] = Convert.ToDouble(GF.m_Profit) + DP.m_Y[i - 1];
@@ -1838,7 +1816,7 @@ namespace WindowsFormsApplication1
             string[] TempData = new string[listBox1.Items.Count];
             float[] Temp = new float[listBox1.Items.Count];
             for (int i = 0; i < listBox1.Items.Count; i++)
-            { GF.Parse_String(listBox1.Items[i].ToString()); Temp[i] = (float)60 * Convert.ToInt16(GF.m_Profit) / Convert.ToInt16(GF.m_TimePlayed); }
+            { GF.Parse_String(listBox1.Items[i].ToString()); Temp[i] = 60f * Convert.ToInt16(GF.m_Profit) / Convert.ToInt16(GF.m_TimePlayed); }
             Array.Sort(Temp);
 
             if (!ascending)
@@ -1871,7 +1849,7 @@ namespace WindowsFormsApplication1
             string[] TempData = new string[listBox1.Items.Count];
             float[] Temp = new float[listBox1.Items.Count];
             for (int i = 0; i < listBox1.Items.Count; i++)
-            { GF.Parse_String(listBox1.Items[i].ToString()); Temp[i] = (float)60 * Convert.ToInt16(GF.m_Profit) / Convert.ToInt16(GF.m_HandsPlayed); }
+            { GF.Parse_String(listBox1.Items[i].ToString()); Temp[i] = 60f * Convert.ToInt16(GF.m_Profit) / Convert.ToInt16(GF.m_HandsPlayed); }
             Array.Sort(Temp);
 
             if (!ascending)
@@ -1903,7 +1881,7 @@ namespace WindowsFormsApplication1
             string[] TempData = new string[listBox1.Items.Count];
             float[] Temp = new float[listBox1.Items.Count];
             for (int i = 0; i < listBox1.Items.Count; i++)
-            { GF.Parse_String(listBox1.Items[i].ToString()); Temp[i] = (float)60 * Convert.ToInt16(GF.m_HandsPlayed) / Convert.ToInt16(GF.m_TimePlayed); }
+            { GF.Parse_String(listBox1.Items[i].ToString()); Temp[i] = 60f * Convert.ToInt16(GF.m_HandsPlayed) / Convert.ToInt16(GF.m_TimePlayed); }
             Array.Sort(Temp);
 
             if (!ascending)
