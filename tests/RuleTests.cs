@@ -6,7 +6,7 @@ using Microsoft.Win32;
 using Xunit;
 
 /// <summary>
-/// The rules that the jobs rest on: input checks, the unregistered limit and sorting new rows in
+/// The rules that those tasks rest on: input checks, the unregistered limit and sorting new rows in
 /// </summary>
 public class RuleTests : FormTest
 {

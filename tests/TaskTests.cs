@@ -10,9 +10,9 @@ using ZedGraph;
 using Label = System.Windows.Forms.Label;
 
 /// <summary>
-/// One test a job of shared/JOBS.md, through the main window as the program starts it
+/// One test for each task the program offers, through the main window as the program starts it
 /// </summary>
-public class JobTests : FormTest
+public class TaskTests : FormTest
 {
     // Session A to D: no key of the sort list has them in order.
     static readonly string[] Sessions =
